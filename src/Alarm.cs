@@ -1702,13 +1702,13 @@ namespace CW_Alarm
         }
         private void Btn_Restart_Click(object sender, EventArgs e)
         {
-            Handle_Computer.Computer_Restart(@"192.168.0.128");
+            Handle_Computer.Computer_Restart(System.Configuration.ConfigurationManager.AppSettings["Computer_IP"]);
             ShowData("警告：将于10s后重启所有电脑，请及时保存数据！");
             SaveData("设备重启！");
         }
         private void Btn_Shutdown_Click(object sender, EventArgs e)
         {
-            Handle_Computer.Computer_ShutDown(@"192.168.0.128");
+            Handle_Computer.Computer_ShutDown(System.Configuration.ConfigurationManager.AppSettings["Computer_IP"]);
             ShowData("警告：将于10s后关闭所有电脑，请及时保存数据！");
             SaveData("设备关机！");
         }

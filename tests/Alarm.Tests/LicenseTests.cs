@@ -1,0 +1,37 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Alarm.Tests
+{
+    public class LicenseTests
+    {
+        [Fact]
+        public void LoadLicense_reads_the_block_after_the_marker_and_the_comparison_refuses_it()
+        {
+            CW_Alarm.Alarm alarm = AlarmHost.Create();
+            // The panel reads license.key two folders above its own folder.
+            string keyFile = Path.Combine(Directory.GetParent(Directory.GetParent(Application.StartupPath).FullName).FullName, "license.key");
+            File.WriteAllLines(keyFile, new[] { "[BRIRATIA LICENSE]", "[other]", "x", "[license]", "  some-id  ", "some-password", "some-key", "[license]", "a", "b", "c" });
+            try
+            {
+                object[] args = { null, null, null };
+                AlarmHost.Call(alarm, "LoadLicense", args);
+                Assert.Equal(new object[] { "some-id", "some-password", "some-key" }, args);
+                Assert.NotEqual(AlarmHost.Get<string>(alarm, "ID"), args[0]);
+                Assert.NotEqual(AlarmHost.Get<string>(alarm, "IDPassword"), args[1]);
+                Assert.NotEqual(AlarmHost.Get<string>(alarm, "license"), args[2]);
+
+                // Without the header line nothing is taken, and the nulls are refused as well.
+                File.WriteAllLines(keyFile, new[] { "[license]", "some-id", "some-password", "some-key" });
+                args = new object[] { null, null, null };
+                AlarmHost.Call(alarm, "LoadLicense", args);
+                Assert.Equal(new object[] { null, null, null }, args);
+            }
+            finally
+            {
+                File.Delete(keyFile);
+            }
+        }
+    }
+}
