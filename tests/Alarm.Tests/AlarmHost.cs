@@ -44,6 +44,12 @@ namespace Alarm.Tests
             Ui.Invoke(a);
         }
 
+        /// <summary>Starts a on the UI thread without waiting, for a handler that opens a modal box.</summary>
+        public static IAsyncResult Ui_Begin(Action a)
+        {
+            return Ui.BeginInvoke(a);
+        }
+
         /// <summary>A new main window on the UI thread, its handle made, with today's Password set
         /// by its own Timer_Password_Tick.</summary>
         public static CW_Alarm.Alarm Create()
