@@ -1,11 +1,16 @@
-// Stand-in for the vision devices' SDK (no registry serves it): compile-only shell until the
-// vision issues fill it in. Members that talk to a device throw NotImplementedException.
+// Stand-in for the vision devices' SDK (no registry serves it): a small working replacement with
+// only the members that Alarm calls. It talks to a device (stubs/VisionDevice stands in for one)
+// over TCP, one line a request and one a reply: a command word and tab-separated fields, "OK" and
+// the values or "ERR" and a message back; files and images travel as base64. This file holds the
+// results, the afterwards and the data types.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 
 namespace VisionSDK
 {
+    #region ————结果与回调————
     public class OperationResult
     {
         public bool IsSuccess { get; set; }
@@ -33,41 +38,52 @@ namespace VisionSDK
         public VisionOperation Operation { get; set; }
     }
 
+    /// <summary>
+    /// What to do after an operation without a value: only its success action, if any.
+    /// </summary>
     public class Afterward
     {
-        public static Afterward IfSuccess(Action action) { throw new NotImplementedException(); }
-        public static Afterward<T> IfSuccess<T>(Action<T> action) { throw new NotImplementedException(); }
-        public static Afterward DoNothing() { throw new NotImplementedException(); }
-        public static Afterward<T> IfSuccessIfFailure<T>(Action<T> success, Action<OperationResult<T>> failure) { throw new NotImplementedException(); }
+        private Action Success;
+
+        public static Afterward IfSuccess(Action action) { return new Afterward { Success = action }; }
+        public static Afterward<T> IfSuccess<T>(Action<T> action) { return new Afterward<T> { Success = action }; }
+        public static Afterward DoNothing() { return new Afterward(); }
+        public static Afterward<T> IfSuccessIfFailure<T>(Action<T> success, Action<OperationResult<T>> failure) { return new Afterward<T> { Success = success, Failure = failure }; }
+
+        internal void Done(OperationResult result)
+        {
+            if (result.IsSuccess) Success?.Invoke();
+        }
     }
 
+    /// <summary>
+    /// What to do after an operation with a value: the success action gets the value, the
+    /// failure action the whole result.
+    /// </summary>
     public class Afterward<T>
     {
-    }
+        internal Action<T> Success;
+        internal Action<OperationResult<T>> Failure;
 
-    public class VisionOperationsScheduler
-    {
-        public event EventHandler<VisionEventOperationArgs> DidExecuteOperation;
+        internal void Done(OperationResult<T> result)
+        {
+            if (result.IsSuccess) Success?.Invoke(result.Value);
+            else Failure?.Invoke(result);
+        }
     }
+    #endregion
 
-    public class VisionEventListener
-    {
-        public event EventHandler<VisionEventArgs> DidGoOnline;
-        public event EventHandler<VisionEventArgs> DidGoOffline;
-        public event EventHandler<VisionEventArgs> DidAcquiredAnImage;
-    }
-
-    public class VisionDeviceConnection
-    {
-        public event EventHandler<VisionEventArgs> WillTryToConnectHandler;
-        public event EventHandler<VisionEventArgs> DidConnectHandler;
-        public event EventHandler<VisionEventArgs> DidDisconnectHandler;
-        public event EventHandler<VisionEventArgs> DidFailToConnectHandler;
-    }
-
+    #region ————数据类型————
     public class VisionDeviceConnectionDetails
     {
-        public static VisionDeviceConnectionDetails CreateForNetworkConnection(string ip, int port, int timeoutMs) { throw new NotImplementedException(); }
+        internal string IpAddress;
+        internal int Port;
+        internal int TimeoutMs;
+
+        public static VisionDeviceConnectionDetails CreateForNetworkConnection(string ip, int port, int timeoutMs)
+        {
+            return new VisionDeviceConnectionDetails { IpAddress = ip, Port = port, TimeoutMs = timeoutMs };
+        }
     }
 
     public class VisionDeviceInfo
@@ -86,7 +102,10 @@ namespace VisionSDK
 
     public class VisionFile
     {
-        public static VisionFilePath CreatePathRelativeToProgramsFolder(string name) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The name as it is in the device's programs folder.
+        /// </summary>
+        public static VisionFilePath CreatePathRelativeToProgramsFolder(string name) { return new VisionFilePath { Path = name }; }
     }
 
     public class VisionFilePath : VisionFile
@@ -105,9 +124,16 @@ namespace VisionSDK
         public string Path { get; set; }
     }
 
+    /// <summary>
+    /// An image as the device sends it: PNG bytes.
+    /// </summary>
     public class VisionImage
     {
-        public Bitmap AsBitmap() { throw new NotImplementedException(); }
+        private readonly byte[] Png;
+
+        internal VisionImage(byte[] png) { Png = png; }
+
+        public Bitmap AsBitmap() { return new Bitmap(new MemoryStream(Png)); }
     }
 
     public class VisionMultipleDataRequest
@@ -117,45 +143,14 @@ namespace VisionSDK
         public List<VisionPortPath> Integers { get; } = new List<VisionPortPath>();
     }
 
+    /// <summary>
+    /// Indexed by the request's own port path objects.
+    /// </summary>
     public class VisionMultipleData
     {
         public Dictionary<VisionPortPath, VisionImage> Images { get; } = new Dictionary<VisionPortPath, VisionImage>();
         public Dictionary<VisionPortPath, double> Reals { get; } = new Dictionary<VisionPortPath, double>();
         public Dictionary<VisionPortPath, int> Integers { get; } = new Dictionary<VisionPortPath, int>();
     }
-
-    public class VisionDevice
-    {
-        public VisionOperationsScheduler OperationsSchedulerAsync { get; } = new VisionOperationsScheduler();
-        public VisionOperationsScheduler OperationsSchedulerSync { get; } = new VisionOperationsScheduler();
-        public VisionEventListener EventListener { get; } = new VisionEventListener();
-        public VisionDeviceConnection DeviceConnection { get; private set; } = new VisionDeviceConnection();
-        public bool IsConnected { get { throw new NotImplementedException(); } }
-
-        public static VisionDevice Create() { return new VisionDevice(); }
-        public void SetupConnection(VisionDeviceConnectionDetails details) { throw new NotImplementedException(); }
-        public void Connect() { throw new NotImplementedException(); }
-        public void Disconnect() { throw new NotImplementedException(); }
-        public void GetOnlineState(Afterward<bool> afterward) { throw new NotImplementedException(); }
-        public void SetOnline(bool online, Afterward afterward) { throw new NotImplementedException(); }
-        public void Trigger(Afterward afterward) { throw new NotImplementedException(); }
-        public void SetRealPortValue(VisionPortPath port, double value, Afterward afterward) { throw new NotImplementedException(); }
-        public void SetIntegerPortValue(VisionPortPath port, int value, Afterward afterward) { throw new NotImplementedException(); }
-        public void GetRealPortValue(VisionPortPath port, Afterward<double> afterward) { throw new NotImplementedException(); }
-        public void GetIntegerPortValue(VisionPortPath port, Afterward<int> afterward) { throw new NotImplementedException(); }
-        public void GetMultipleDataPortValue(VisionMultipleDataRequest request, Afterward<VisionMultipleData> afterward) { throw new NotImplementedException(); }
-        public void GetProgramsFiles(Afterward<List<VisionFileData>> afterward) { throw new NotImplementedException(); }
-        public void LoadFile(VisionFilePath file, Action<OperationResult> done) { throw new NotImplementedException(); }
-        public void UnloadFile(VisionFilePath file, Action<OperationResult> done) { throw new NotImplementedException(); }
-        public void CopyFileFromVisionDevice(string localPath, VisionFile file, Afterward afterward) { throw new NotImplementedException(); }
-        public void CopyFileToVisionDevice(string localPath, VisionFile file, Afterward afterward) { throw new NotImplementedException(); }
-    }
-}
-
-namespace VisionSDK.Discovery
-{
-    public class VisionDevicesDiscovery
-    {
-        public void DiscoverDevices(Afterward<List<VisionDeviceInfo>> afterward) { throw new NotImplementedException(); }
-    }
+    #endregion
 }
