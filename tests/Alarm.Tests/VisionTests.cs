@@ -34,10 +34,16 @@ namespace Alarm.Tests
             return port;
         }
 
+        /// <summary>A new folder below the test's output folder.</summary>
+        static string Folder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "vision", Guid.NewGuid().ToString("N"))).FullName;
+        }
+
         /// <summary>A device on ip with the programs a.vp and b.vp in its storage.</summary>
         static Vision_Server Device(string ip, out string programs, int discoveryPort = 0)
         {
-            string storage = Path.Combine(Path.GetTempPath(), "vision-" + Guid.NewGuid().ToString("N"));
+            string storage = Folder();
             programs = Path.Combine(storage, "programs");
             Directory.CreateDirectory(programs);
             File.WriteAllText(Path.Combine(programs, "a.vp"), "program a");
@@ -96,6 +102,22 @@ namespace Alarm.Tests
             Assert.Equal("Searching Vision Devices...", Text(alarm, "searchingDevicesLabel"));
             Wait_Text(alarm, "searchingDevicesLabel", "Vision Devices:");
             return alarm;
+        }
+
+        static string[] Programs(CW_Alarm.Alarm alarm)
+        {
+            return AlarmHost.Ui_Run(() =>
+            {
+                CheckedListBox list = Control<CheckedListBox>(alarm, "programsCheckListBox");
+                return list.Items.Cast<string>().Select(p => list.CheckedItems.Contains(p) ? p + " loaded" : p).ToArray();
+            });
+        }
+
+        /// <summary>The file's bytes once it can be read, or null.</summary>
+        static byte[] Bytes(string path)
+        {
+            try { return File.ReadAllBytes(path); }
+            catch (IOException) { return null; }
         }
         #endregion
 
@@ -178,6 +200,123 @@ namespace Alarm.Tests
         }
         #endregion
 
+        #region ————程序————
+        [Fact]
+        public void The_program_list_is_read_on_connect_and_with_refresh()
+        {
+            using (Vision_Server device = Device("127.0.0.7", out string programs))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.7", device);
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Length == 2));
+                Assert.Equal(new[] { "a.vp", "b.vp" }, Programs(alarm));
+
+                File.WriteAllText(Path.Combine(programs, "c.vp"), "program c");
+                Press(alarm, "refreshProgramListButton_Click");
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Length == 3));
+            }
+        }
+
+        [Fact]
+        public void Checking_loads_and_unchecking_unloads_a_program()
+        {
+            using (Vision_Server device = Device("127.0.0.8", out _))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.8", device);
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Length == 2));
+                foreach (bool load in new[] { true, false })
+                {
+                    AlarmHost.Ui_Run(() => { Control<CheckedListBox>(alarm, "programsCheckListBox").SetItemChecked(0, load); });
+                    Press(alarm, "programsCheckListBox_SelectedIndexChanged");
+                    // The list read again after the load or unload holds the device's marks.
+                    Assert.True(AlarmHost.WaitUntil(() => AlarmHost.Get<System.Collections.Generic.List<VisionFileData>>(alarm, "visionPrograms").Count(f => f.Loaded) == (load ? 1 : 0)));
+                    Assert.Equal(new[] { load ? "a.vp loaded" : "a.vp", "b.vp" }, Programs(alarm));
+                }
+            }
+        }
+
+        [Fact]
+        public void Copy_to_the_device_stores_the_file_and_lists_it()
+        {
+            using (Vision_Server device = Device("127.0.0.9", out string programs))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.9", device);
+                string local = Path.Combine(Folder(), "job.vp");
+                File.WriteAllBytes(local, new byte[] { 0, 1, 2, 250, 10, 13, 9 });
+                // As copyFileToDevice makes the call after its dialog.
+                AlarmHost.Ui_Run(() => AlarmHost.Get<VisionDevice>(alarm, "visionDevice").CopyFileToVisionDevice(local, VisionFile.CreatePathRelativeToProgramsFolder("job.vp"), Afterward.IfSuccess(() => AlarmHost.Call(alarm, "updateProgramsList"))));
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Contains("job.vp")));
+                Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(programs, "job.vp")));
+            }
+        }
+
+        [Fact]
+        public void Copy_from_the_device_saves_the_selected_program()
+        {
+            using (Vision_Server device = Device("127.0.0.10", out string programs))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.10", device);
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Length == 2));
+                string folder = Folder();
+                // As copyFileFromDeviceButton_Click and copyFileFromDevice make the call; the
+                // dialog offers the file's Path as the name.
+                AlarmHost.Ui_Run(() =>
+                {
+                    CheckedListBox list = Control<CheckedListBox>(alarm, "programsCheckListBox");
+                    list.SelectedItem = "b.vp";
+                    VisionFile file = VisionFile.CreatePathRelativeToProgramsFolder(list.SelectedItem as string);
+                    AlarmHost.Get<VisionDevice>(alarm, "visionDevice").CopyFileFromVisionDevice(Path.Combine(folder, (file as VisionFilePath).Path), file, Afterward.DoNothing());
+                });
+                byte[] expected = File.ReadAllBytes(Path.Combine(programs, "b.vp"));
+                Assert.True(AlarmHost.WaitUntil(() => expected.SequenceEqual(Bytes(Path.Combine(folder, "b.vp")) ?? new byte[0])));
+            }
+        }
+        #endregion
+
+        #region ————操作————
+        [Fact]
+        public void Trigger_shows_the_image_and_the_inspection_outputs()
+        {
+            using (Vision_Server device = Device("127.0.0.11", out _))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.11", device);
+                Go_Online(alarm);
+                double now = (DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10;
+                Press(alarm, "triggerButton_Click");
+                PictureBox picture = Control<PictureBox>(alarm, "imagePictureBox");
+                Assert.True(AlarmHost.WaitUntil(() => picture.Image != null));
+                Assert.Equal(new Size(320, 240), AlarmHost.Ui_Run(() => picture.Image.Size));
+                Assert.InRange(double.Parse(Text(alarm, "realValueTextBox")) - now, 0, 60e6);
+                Assert.InRange(int.Parse(Text(alarm, "integerValueTextBox")), 0, 60000000);
+                Wait_Text(alarm, "imageInEventsTextBox", "1");
+            }
+        }
+
+        [Fact]
+        public void Write_and_read_a_real_and_an_integer_port()
+        {
+            using (Vision_Server device = Device("127.0.0.12", out _))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.12", device);
+                Go_Online(alarm);
+                // The trigger fills the ports that each write's updateOperationUI reads back.
+                Press(alarm, "triggerButton_Click");
+                Assert.True(AlarmHost.WaitUntil(() => Control<PictureBox>(alarm, "imagePictureBox").Image != null));
+
+                Set_Text(alarm, "realPortPathTextBox", "Job.Scale");
+                foreach (string kind in new[] { "real", "integer" })
+                {
+                    string box = kind + "ValueTextBox", value = kind == "real" ? 2.5.ToString() : "7";
+                    Set_Text(alarm, box, value);
+                    Press(alarm, kind == "real" ? "writeRealButton_Click" : "writeIntegerButton_Click");
+                    Set_Text(alarm, box, "");
+                    Press(alarm, kind == "real" ? "readRealButton_Click" : "readIntegerButton_Click");
+                    Wait_Text(alarm, box, value);
+                }
+                Assert.Equal("ERROR:No error!", Text(alarm, "Lb_Alarm"));
+            }
+        }
+        #endregion
+
         #region ————失败————
         [Fact]
         public void No_device_found_and_a_refused_connection()
@@ -194,6 +333,42 @@ namespace Alarm.Tests
             Wait_Text(alarm, "connectionStateLabel", "Disconnected - 2");
             Assert.Equal(Color.Red, AlarmHost.Ui_Run(() => Control<Label>(alarm, "connectionStateLabel").ForeColor));
             Assert.Equal("Connect", Text(alarm, "connectButton"));
+        }
+
+        [Fact]
+        public void Failed_operations_show_on_the_banner_until_ClearText_resets_it()
+        {
+            using (Vision_Server device = Device("127.0.0.13", out string programs))
+            {
+                CW_Alarm.Alarm alarm = Connected("127.0.0.13", device);
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).Length == 2));
+
+                // Offline, the device refuses a trigger.
+                Press(alarm, "triggerButton_Click");
+                Wait_Text(alarm, "Lb_Alarm", "Error Occurred! Trigger: device is offline");
+                Assert.Equal(Color.Red, AlarmHost.Ui_Run(() => Control<Label>(alarm, "Lb_Alarm").BackColor));
+
+                Set_Text(alarm, "realPortPathTextBox", "Nothing.Here");
+                Press(alarm, "readRealButton_Click");
+                Wait_Text(alarm, "Lb_Alarm", "Error Occurred! GetRealPortValue: port not found: Nothing.Here");
+
+                // a.vp is gone from the device but still in the list: loading it and copying it fail.
+                File.Delete(Path.Combine(programs, "a.vp"));
+                AlarmHost.Ui_Run(() => { Control<CheckedListBox>(alarm, "programsCheckListBox").SetItemChecked(0, true); });
+                Press(alarm, "programsCheckListBox_SelectedIndexChanged");
+                Wait_Text(alarm, "Lb_Alarm", "Error Occurred! LoadFile: program not found: a.vp");
+                Assert.True(AlarmHost.WaitUntil(() => Programs(alarm).SequenceEqual(new[] { "b.vp" })));
+                AlarmHost.Ui_Run(() => AlarmHost.Get<VisionDevice>(alarm, "visionDevice").CopyFileFromVisionDevice(Path.Combine(Folder(), "a.vp"), VisionFile.CreatePathRelativeToProgramsFolder("a.vp"), Afterward.DoNothing()));
+                Wait_Text(alarm, "Lb_Alarm", "Error Occurred! CopyFileFromVisionDevice: program not found: a.vp");
+
+                // ClearText, started once in the whole run, puts the text back after its countdown;
+                // then a countdown that never ends parks its busy loop.
+                AlarmHost.Loop(() => AlarmHost.Call(alarm, "ClearText"));
+                Wait_Text(alarm, "Lb_Alarm", "ERROR:No error!");
+                Assert.True(AlarmHost.WaitUntil(() => !AlarmHost.Get<bool>(alarm, "ShowTextCheck")));
+                AlarmHost.Set(alarm, "ShowTextNum", int.MinValue);
+                AlarmHost.Set(alarm, "ShowTextCheck", true);
+            }
         }
         #endregion
     }
