@@ -152,9 +152,10 @@ namespace Alarm.Tests
         {
             using (Line line = new Line().Up())
             {
-                PLC_Stub.Fx_Stub stub = line.Stub("D500=120");
+                PLC_Stub.Fx_Stub stub = line.Stub("D500=120", "D506=150");
                 CW_Alarm.Alarm alarm = Poll(line);
-                Assert.True(AlarmHost.WaitUntil(() => alarm.TB_CutValue1.Text == "120"));
+                // The first cycle fills the boxes one after the other: the last one tells it is done.
+                Assert.True(AlarmHost.WaitUntil(() => alarm.TB_CutValue4.Text == "150"));
 
                 Type_Values(alarm, "7", "8", "abc", "10");
                 AlarmHost.Press(alarm, "Btn_WritePLC_Click", null, EventArgs.Empty);
