@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Alarm.Tests
 {
-    public class LicenseTests
+    public class StartTests
     {
         [Fact]
         public void LoadLicense_reads_the_block_after_the_marker_and_the_comparison_refuses_it()
@@ -32,6 +32,16 @@ namespace Alarm.Tests
             {
                 File.Delete(keyFile);
             }
+        }
+
+        [Fact]
+        public void Btn_Mini_minimises_and_the_window_has_its_icon_and_the_About_image()
+        {
+            CW_Alarm.Alarm alarm = AlarmHost.Create();
+            AlarmHost.Press(alarm, "Btn_Mini_Click", null, System.EventArgs.Empty);
+            Assert.Equal(FormWindowState.Minimized, AlarmHost.Ui_Run(() => alarm.WindowState));
+            Assert.IsType<System.Drawing.Icon>(new System.ComponentModel.ComponentResourceManager(typeof(CW_Alarm.Alarm)).GetObject("$this.Icon"));
+            Assert.NotNull(AlarmHost.Get<TabPage>(alarm, "About").BackgroundImage);
         }
     }
 }
