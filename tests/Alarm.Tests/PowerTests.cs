@@ -57,12 +57,33 @@ namespace Alarm.Tests
         }
 
         [Fact]
-        public void Btn_UPDATE_without_the_updaters_shows_the_error()
+        public void Btn_UPDATE_starts_both_updaters_and_shows_the_error_when_they_are_missing()
         {
-            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "UPDATE.exe")));
+            string[] updaters = { Path.Combine(Application.StartupPath, "UPDATE.exe"), Path.Combine(Application.StartupPath, "UPLOAD.exe") };
+            string log = Path.Combine(Application.StartupPath, "updater.log");
             CW_Alarm.Alarm alarm = AlarmHost.Create();
             AlarmHost.Press(alarm, "Btn_UPDATE_Click", null, EventArgs.Empty);
             Assert.True(AlarmHost.WaitUntil(() => alarm.listBox_Alarm.Items.Count == 1));
+
+            // The updater stand-ins, as stubs/run.sh lays them beside the panel (here the test host).
+            foreach (string updater in updaters)
+            {
+                File.Copy(Path.Combine(Environment.CurrentDirectory, "updater.sh"), updater);
+                System.Diagnostics.Process.Start("chmod", "+x " + updater).WaitForExit();
+            }
+            try
+            {
+                AlarmHost.Press(alarm, "Btn_UPDATE_Click", null, EventArgs.Empty);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => File.Exists(log) && File.ReadAllLines(log).Length == 2, 5000));
+                Assert.Equal(new[] { "UPDATE.exe", "UPLOAD.exe" }, File.ReadAllLines(log).Select(l => l.Split(' ')[0]));
+                Assert.Equal(1, AlarmHost.Ui_Run(() => alarm.listBox_Alarm.Items.Count));
+            }
+            finally
+            {
+                File.Delete(updaters[0]);
+                File.Delete(updaters[1]);
+                File.Delete(log);
+            }
         }
     }
 }
