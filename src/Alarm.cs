@@ -374,15 +374,16 @@ namespace CW_Alarm
                 //客户端初始化
                 while (true)
                 {
+                    Socket Client = null;
                     try
                     {
                         //新建Socket
-                        Socket Client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        Client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                         //进行Socket连接
                         Client.Connect(new IPEndPoint(IPAddress.Parse(IPAdd), Port));
 
-                        Lb_S6.BackColor = Color.Lime;
+                        this.Invoke(new MethodInvoker(() => { Lb_S6.BackColor = Color.Lime; }));
 
                         //发送QC管制查询指定
                         Handle_Data.ClearValueByte(ref Result);
@@ -402,22 +403,22 @@ namespace CW_Alarm
                         if (Handle_Data.ConvertRec_Head(Result) == "Hello,The CW QC_Check is PASS")
                         {
                             QC_Value = 1;
-                            Lb_A20.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A20.BackColor = Color.Lime; }));
                         }
                         else if (Handle_Data.ConvertRec_Head(Result) == "Hello,The CW QC_Check is NG")
                         {
                             QC_Value = 0;
-                            Lb_A20.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A20.BackColor = Color.Red; }));
                         }
                         else if (Handle_Data.ConvertRec_Head(Result) == "Hello,Request error")
                         {
-                            Lb_S6.BackColor = Color.Red;
-                            Lb_A20.BackColor = Color.White;
+                            this.Invoke(new MethodInvoker(() => { Lb_S6.BackColor = Color.Red; }));
+                            this.Invoke(new MethodInvoker(() => { Lb_A20.BackColor = Color.White; }));
                         }
                         else
                         {
-                            Lb_S6.BackColor = Color.Red;
-                            Lb_A20.BackColor = Color.White;
+                            this.Invoke(new MethodInvoker(() => { Lb_S6.BackColor = Color.Red; }));
+                            this.Invoke(new MethodInvoker(() => { Lb_A20.BackColor = Color.White; }));
                         }
 
                         try
@@ -442,14 +443,21 @@ namespace CW_Alarm
                     }
                     catch (Exception Err)
                     {
-                        Lb_S6.BackColor = Color.Red;
-                        Lb_A20.BackColor = Color.White;
+                        this.Invoke(new MethodInvoker(() => { Lb_S6.BackColor = Color.Red; }));
+                        this.Invoke(new MethodInvoker(() => { Lb_A20.BackColor = Color.White; }));
 
                         if (FlgShowError_ClientConnect == 0)
                         {
                             ShowData("QC管制通讯错误：" + Err.Message);
                             SaveData("QC管制通讯错误：" + Err.Message);
                             FlgShowError_ClientConnect = FlgShowError_ClientConnect + 1;
+                        }
+                    }
+                    finally
+                    {
+                        if (Client != null)
+                        {
+                            Client.Close();
                         }
                     }
                     // Ten seconds between queries, whether the last one succeeded or failed.
@@ -740,7 +748,7 @@ namespace CW_Alarm
                         if (Alarm_S1)
                         {
                             FlgAlarm_S1 = 0;
-                            Lb_S1.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_S1.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -751,7 +759,7 @@ namespace CW_Alarm
                                 FlgAlarm_S1++;
                             }
 
-                            Lb_S1.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_S1.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -766,7 +774,7 @@ namespace CW_Alarm
                         if (Alarm_S2)
                         {
                             FlgAlarm_S2 = 0;
-                            Lb_S2.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_S2.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -777,7 +785,7 @@ namespace CW_Alarm
                                 FlgAlarm_S2++;
                             }
 
-                            Lb_S2.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_S2.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -797,12 +805,12 @@ namespace CW_Alarm
                                 SaveData("系统状态：手动状态！");
                                 FlgAlarm_S3++;
                             }
-                            Lb_S3.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_S3.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_S3 = 0;
-                            Lb_S3.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_S3.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -820,7 +828,7 @@ namespace CW_Alarm
                             // state.
                             FlgCUT = true;
                             FlgAlarm_S4 = 0;
-                            Lb_S4.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_S4.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -831,7 +839,7 @@ namespace CW_Alarm
                                 SaveData("系统状态：切刀激光未开启！");
                                 FlgAlarm_S4++;
                             }
-                            Lb_S4.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_S4.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -846,7 +854,7 @@ namespace CW_Alarm
                         if (Alarm_S5)
                         {
                             FlgAlarm_S5 = 0;
-                            Lb_S5.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_S5.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -857,7 +865,7 @@ namespace CW_Alarm
                                 FlgAlarm_S5++;
                             }
 
-                            Lb_S5.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_S5.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -877,12 +885,12 @@ namespace CW_Alarm
                                 SaveData("报警：料带弹簧！");
                                 FlgAlarm_A1++;
                             }
-                            Lb_A1.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A1.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A1 = 0;
-                            Lb_A1.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A1.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -902,12 +910,12 @@ namespace CW_Alarm
                                 SaveData("报警：拍照传感器！");
                                 FlgAlarm_A2++;
                             }
-                            Lb_A2.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A2.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A2 = 0;
-                            Lb_A2.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A2.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -927,12 +935,12 @@ namespace CW_Alarm
                                 SaveData("报警：位置[1]传感器异常！");
                                 FlgAlarm_A3++;
                             }
-                            Lb_A3.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A3.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A3 = 0;
-                            Lb_A3.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A3.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -952,12 +960,12 @@ namespace CW_Alarm
                                 SaveData("报警：位置[2]传感器异常！");
                                 FlgAlarm_A4++;
                             }
-                            Lb_A4.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A4.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A4 = 0;
-                            Lb_A4.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A4.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -977,12 +985,12 @@ namespace CW_Alarm
                                 SaveData("报警：料带未离断！");
                                 FlgAlarm_A5++;
                             }
-                            Lb_A5.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A5.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A5 = 0;
-                            Lb_A5.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A5.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1002,12 +1010,12 @@ namespace CW_Alarm
                                 SaveData("报警：焊接异常！");
                                 FlgAlarm_A6++;
                             }
-                            Lb_A6.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A6.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A6 = 0;
-                            Lb_A6.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A6.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1027,12 +1035,12 @@ namespace CW_Alarm
                                 SaveData("报警：差速报警！");
                                 FlgAlarm_A7++;
                             }
-                            Lb_A7.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A7.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A7 = 0;
-                            Lb_A7.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A7.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1052,12 +1060,12 @@ namespace CW_Alarm
                                 SaveData("报警：激光未就绪！");
                                 FlgAlarm_A8++;
                             }
-                            Lb_A8.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A8.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A8 = 0;
-                            Lb_A8.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A8.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1077,12 +1085,12 @@ namespace CW_Alarm
                                 SaveData("报警：检测停机！");
                                 FlgAlarm_A9++;
                             }
-                            Lb_A9.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A9.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A9 = 0;
-                            Lb_A9.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A9.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1102,12 +1110,12 @@ namespace CW_Alarm
                                 SaveData("报警：检测周期报警！");
                                 FlgAlarm_A10++;
                             }
-                            Lb_A10.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A10.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A10 = 0;
-                            Lb_A10.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A10.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1127,12 +1135,12 @@ namespace CW_Alarm
                                 SaveData("报警：Bypass停机！");
                                 FlgAlarm_A11++;
                             }
-                            Lb_A11.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A11.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A11 = 0;
-                            Lb_A11.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A11.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1153,12 +1161,12 @@ namespace CW_Alarm
                                 SaveData("报警：废料盒QC管制！");
                                 FlgAlarm_A12++;
                             }
-                            Lb_A12.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A12.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A12 = 0;
-                            Lb_A12.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A12.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1178,12 +1186,12 @@ namespace CW_Alarm
                                 SaveData("报警：切刀防护罩异常！");
                                 FlgAlarm_A13++;
                             }
-                            Lb_A13.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A13.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A13 = 0;
-                            Lb_A13.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A13.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1203,12 +1211,12 @@ namespace CW_Alarm
                                 SaveData("报警：前安全门开关异常！");
                                 FlgAlarm_A14++;
                             }
-                            Lb_A14.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A14.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A14 = 0;
-                            Lb_A14.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A14.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1228,12 +1236,12 @@ namespace CW_Alarm
                                 SaveData("报警：后安全门开关异常！");
                                 FlgAlarm_A15++;
                             }
-                            Lb_A15.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A15.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A15 = 0;
-                            Lb_A15.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A15.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1253,12 +1261,12 @@ namespace CW_Alarm
                                 SaveData("报警：电机[1]异常！");
                                 FlgAlarm_A16++;
                             }
-                            Lb_A16.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A16.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A16 = 0;
-                            Lb_A16.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A16.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1278,12 +1286,12 @@ namespace CW_Alarm
                                 SaveData("报警：电机[2]异常！");
                                 FlgAlarm_A17++;
                             }
-                            Lb_A17.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A17.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A17 = 0;
-                            Lb_A17.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A17.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1303,12 +1311,12 @@ namespace CW_Alarm
                                 SaveData("报警：切刀异常！");
                                 FlgAlarm_A18++;
                             }
-                            Lb_A18.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A18.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A18 = 0;
-                            Lb_A18.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A18.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1324,11 +1332,11 @@ namespace CW_Alarm
                         // line.
                         if (Alarm_A19)
                         {
-                            Lb_A19.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A19.BackColor = Color.Red; }));
                         }
                         else
                         {
-                            Lb_A19.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A19.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1350,12 +1358,12 @@ namespace CW_Alarm
                                 SaveData("报警：129相机连续NG！");
                                 FlgAlarm_A21++;
                             }
-                            Lb_A21.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A21.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A21 = 0;
-                            Lb_A21.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A21.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1375,12 +1383,12 @@ namespace CW_Alarm
                                 SaveData("报警：130相机连续NG！");
                                 FlgAlarm_A22++;
                             }
-                            Lb_A22.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A22.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A22 = 0;
-                            Lb_A22.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A22.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1400,12 +1408,12 @@ namespace CW_Alarm
                                 SaveData("报警：131相机连续NG！");
                                 FlgAlarm_A23++;
                             }
-                            Lb_A23.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A23.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A23 = 0;
-                            Lb_A23.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A23.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1425,12 +1433,12 @@ namespace CW_Alarm
                                 SaveData("报警：132相机连续NG！");
                                 FlgAlarm_A24++;
                             }
-                            Lb_A24.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A24.BackColor = Color.Red; }));
                         }
                         else
                         {
                             FlgAlarm_A24 = 0;
-                            Lb_A24.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A24.BackColor = Color.Lime; }));
                         }
                     }
                     catch (Exception Err)
@@ -1447,7 +1455,7 @@ namespace CW_Alarm
                         if (Alarm_A25)
                         {
                             FlgAlarm_A25 = 0;
-                            Lb_A25.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A25.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -1457,7 +1465,7 @@ namespace CW_Alarm
                                 SaveData("报警：129相机离线！");
                                 FlgAlarm_A25++;
                             }
-                            Lb_A25.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A25.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -1472,7 +1480,7 @@ namespace CW_Alarm
                         if (Alarm_A26)
                         {
                             FlgAlarm_A26= 0;
-                            Lb_A26.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A26.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -1482,7 +1490,7 @@ namespace CW_Alarm
                                 SaveData("报警：130相机离线！");
                                 FlgAlarm_A26++;
                             }
-                            Lb_A26.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A26.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -1497,7 +1505,7 @@ namespace CW_Alarm
                         if (Alarm_A27)
                         {
                             FlgAlarm_A27 = 0;
-                            Lb_A27.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A27.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -1507,7 +1515,7 @@ namespace CW_Alarm
                                 SaveData("报警：131相机离线！");
                                 FlgAlarm_A27++;
                             }
-                            Lb_A27.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A27.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -1522,7 +1530,7 @@ namespace CW_Alarm
                         if (Alarm_A28)
                         {
                             FlgAlarm_A28 = 0;
-                            Lb_A28.BackColor = Color.Lime;
+                            this.Invoke(new MethodInvoker(() => { Lb_A28.BackColor = Color.Lime; }));
                         }
                         else
                         {
@@ -1532,7 +1540,7 @@ namespace CW_Alarm
                                 SaveData("报警：132相机离线！");
                                 FlgAlarm_A28++;
                             }
-                            Lb_A28.BackColor = Color.Red;
+                            this.Invoke(new MethodInvoker(() => { Lb_A28.BackColor = Color.Red; }));
                         }
                     }
                     catch (Exception Err)
@@ -2039,6 +2047,10 @@ namespace CW_Alarm
                     Bitmap bitmap = image.AsBitmap();
                     if (bitmap != null)
                     {
+                        if (imagePictureBox.Image != null)
+                        {
+                            imagePictureBox.Image.Dispose();
+                        }
                         imagePictureBox.Image = bitmap;
                     }
                 }
@@ -2123,11 +2135,16 @@ namespace CW_Alarm
                     }
                     this.Invoke(new MethodInvoker(() =>
                     {
+                        // A banner that ShowText put up after the countdown ended restarts it.
+                        if (ShowTextNum <= 2000)
+                        {
+                            return;
+                        }
                         Lb_Alarm.BackColor = Color.White;
                         Lb_Alarm.ForeColor = Color.Black;
                         Lb_Alarm.Text = "ERROR:No error!";
+                        ShowTextCheck = false;
                     }));
-                    ShowTextCheck = false;
                 }
 
             }

@@ -108,6 +108,17 @@ namespace Alarm.Tests
             return thread;
         }
 
+        /// <summary>Records, for each colour change of the labels, whether it ran on the UI thread.</summary>
+        public static System.Collections.Generic.List<bool> Painted(object target, params string[] labels)
+        {
+            System.Collections.Generic.List<bool> onUi = new System.Collections.Generic.List<bool>();
+            foreach (string label in labels)
+            {
+                Get<Control>(target, label).BackColorChanged += (sender, e) => { lock (onUi) { onUi.Add(!Ui.InvokeRequired); } };
+            }
+            return onUi;
+        }
+
         /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMs = 10000)
         {

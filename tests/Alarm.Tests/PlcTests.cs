@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -120,10 +121,14 @@ namespace Alarm.Tests
                 Thread.Sleep(500);
                 Assert.Equal(1, Lines(alarm, "报警：料带弹簧！"));
 
+                List<bool> onUi = AlarmHost.Painted(alarm, "Lb_A1");
                 stub.Set("M100=0");
                 Assert.True(AlarmHost.WaitUntil(() => Colour(alarm, "Lb_A1") == Color.Lime));
                 stub.Set("M100=1");
                 Assert.True(AlarmHost.WaitUntil(() => Lines(alarm, "报警：料带弹簧！") == 2));
+                Assert.True(AlarmHost.WaitUntil(() => Colour(alarm, "Lb_A1") == Color.Red));
+                // Alarm_Run draws the light on the UI thread, not on its own.
+                Assert.Equal(new[] { true, true }, onUi);
                 Assert.Contains("报警：料带弹簧！", Log());
             }
         }

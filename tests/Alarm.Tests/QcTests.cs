@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -33,10 +34,11 @@ namespace Alarm.Tests
             return ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
-        static CW_Alarm.Alarm Ask(int port)
+        static CW_Alarm.Alarm Ask(int port, out List<bool> onUi)
         {
             CW_Alarm.Alarm alarm = AlarmHost.Create();
             AlarmHost.Set(alarm, "Port", port);
+            onUi = AlarmHost.Painted(alarm, "Lb_S6", "Lb_A20");
             AlarmHost.Loop(alarm.ClientConnect);
             return alarm;
         }
@@ -50,9 +52,10 @@ namespace Alarm.Tests
         public async Task ClientConnect_shows_the_QC_status_the_server_answers()
         {
             Task<string> passRequest, ngRequest, otherRequest;
-            CW_Alarm.Alarm pass = Ask(Serve("Hello,The CW QC_Check is PASS", out passRequest));
-            CW_Alarm.Alarm ng = Ask(Serve("Hello,The CW QC_Check is NG", out ngRequest));
-            CW_Alarm.Alarm other = Ask(Serve("Hello,something else", out otherRequest));
+            List<bool> passOnUi, ngOnUi, otherOnUi;
+            CW_Alarm.Alarm pass = Ask(Serve("Hello,The CW QC_Check is PASS", out passRequest), out passOnUi);
+            CW_Alarm.Alarm ng = Ask(Serve("Hello,The CW QC_Check is NG", out ngRequest), out ngOnUi);
+            CW_Alarm.Alarm other = Ask(Serve("Hello,something else", out otherRequest), out otherOnUi);
 
             Assert.Equal("Hello,What's the Status of CW QC_Check", await passRequest);
             Assert.True(AlarmHost.WaitUntil(() => Back(pass, "Lb_A20") == Color.Lime));
@@ -61,6 +64,8 @@ namespace Alarm.Tests
             Assert.Equal(Color.Lime, Back(ng, "Lb_S6"));
             Assert.True(AlarmHost.WaitUntil(() => Back(other, "Lb_S6") == Color.Red));
             Assert.Equal(Color.White, Back(other, "Lb_A20"));
+            // The lights are drawn on the UI thread, not on ClientConnect's.
+            Assert.DoesNotContain(false, passOnUi.Concat(ngOnUi).Concat(otherOnUi));
         }
 
         [Fact]
@@ -71,9 +76,11 @@ namespace Alarm.Tests
             int port = ((IPEndPoint)unused.LocalEndpoint).Port;
             unused.Stop();
 
-            CW_Alarm.Alarm alarm = Ask(port);
+            List<bool> onUi;
+            CW_Alarm.Alarm alarm = Ask(port, out onUi);
             Assert.True(AlarmHost.WaitUntil(() => Back(alarm, "Lb_S6") == Color.Red));
             Assert.Equal(Color.White, Back(alarm, "Lb_A20"));
+            Assert.Equal(new[] { true }, onUi);
             Assert.True(AlarmHost.WaitUntil(() => AlarmHost.Get<ListBox>(alarm, "listBox_Alarm").Items.Count == 1));
             Assert.StartsWith("QC管制通讯错误：", (string)AlarmHost.Ui_Run(() => alarm.listBox_Alarm.Items[0]));
         }
