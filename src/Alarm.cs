@@ -105,7 +105,7 @@ namespace CW_Alarm
         int[] Alarm_Value_D = new int[1];
 
         int[] Alarm_Speed_Value = new int[1];
-        int[] ALarm_Sacnf_Value = new int[1];
+        int[] Alarm_Scanf_Value = new int[1];
         /// <summary>
         /// Request flags set by the UI thread and consumed, then cleared, by PLC_Data. FlgCUT is
         /// the exception: Alarm_Run sets it from M2.
@@ -176,14 +176,14 @@ namespace CW_Alarm
                 // Failed operations are shown on the banner unless the event message is
                 // EventsListenerOperation, so the event listener's own operations never set it.
                 // The synchronous scheduler below uses the same filter.
-                if (!operationEventArgs.Operation.Result.IsSuccess && ((VisionEventArgs)operationEventArgs).Message != "EventsListenerOperation")
+                if (!operationEventArgs.Operation.Result.IsSuccess && operationEventArgs.Message != "EventsListenerOperation")
                 {
                     ShowText("Error Occurred! " + operationEventArgs.Operation.Name + ": " + operationEventArgs.Operation.Result.Message);
                 }
             };
             this.visionDevice.OperationsSchedulerSync.DidExecuteOperation += (object device, VisionEventOperationArgs operationEventArgs) =>
             {
-                if (!operationEventArgs.Operation.Result.IsSuccess && ((VisionEventArgs)operationEventArgs).Message != "EventsListenerOperation")
+                if (!operationEventArgs.Operation.Result.IsSuccess && operationEventArgs.Message != "EventsListenerOperation")
                 {
                     ShowText("Error Occurred! " + operationEventArgs.Operation.Name + ": " + operationEventArgs.Operation.Result.Message);
                 }
@@ -597,7 +597,7 @@ namespace CW_Alarm
                         Fx_PLC.Read_M(Password, 298, ref Alarm_A28);//DAL_A28
 
                         Fx_PLC.Read_D(Password, 56, 1, ref Alarm_Speed_Value);
-                        Fx_PLC.Read_D(Password, 217, 1, ref ALarm_Sacnf_Value);
+                        Fx_PLC.Read_D(Password, 217, 1, ref Alarm_Scanf_Value);
 
                         // Everything below serves requests the UI thread raises through flags.
                         // Buttons never call Fx_PLC themselves, so serial traffic during polling
@@ -1621,7 +1621,7 @@ namespace CW_Alarm
             // D56 is multiplied by 60 for the per-minute figure, so a register value of 5 shows
             // 300. D217 is shown as read. This runs on the Alarm_Run thread, hence the Invoke.
             this.Invoke(new MethodInvoker(() => { Lb_Speed.Text = "当前设备运行速度(Pcs/Min)：" + (Alarm_Speed_Value[0] * 60).ToString(); }));
-            this.Invoke(new MethodInvoker(() => { Lb_Scanf.Text = "当前PLC扫描周期(ms)：" + ALarm_Sacnf_Value[0].ToString(); }));
+            this.Invoke(new MethodInvoker(() => { Lb_Scanf.Text = "当前PLC扫描周期(ms)：" + Alarm_Scanf_Value[0].ToString(); }));
         }
         #endregion
 
@@ -1764,7 +1764,7 @@ namespace CW_Alarm
             updateProgramsList();
         }
 
-        private void m_buttonRefreshDeviceList_Click(object sender, EventArgs e)
+        private void refreshDeviceListButton_Click(object sender, EventArgs e)
         {
             searchVisionDevices();
         }
@@ -3460,7 +3460,7 @@ namespace CW_Alarm
             this.refreshDeviceListButton.TabIndex = 49;
             this.refreshDeviceListButton.Text = "Refresh Device List";
             this.refreshDeviceListButton.UseVisualStyleBackColor = false;
-            this.refreshDeviceListButton.Click += new System.EventHandler(this.m_buttonRefreshDeviceList_Click);
+            this.refreshDeviceListButton.Click += new System.EventHandler(this.refreshDeviceListButton_Click);
             // 
             // devicesListBox
             // 

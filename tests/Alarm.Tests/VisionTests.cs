@@ -98,7 +98,7 @@ namespace Alarm.Tests
         {
             Discovery_Port(port);
             CW_Alarm.Alarm alarm = AlarmHost.Create();
-            Press(alarm, "m_buttonRefreshDeviceList_Click");
+            Press(alarm, "refreshDeviceListButton_Click");
             Assert.Equal("Searching Vision Devices...", Text(alarm, "searchingDevicesLabel"));
             Wait_Text(alarm, "searchingDevicesLabel", "Vision Devices:");
             return alarm;
@@ -324,7 +324,7 @@ namespace Alarm.Tests
             // A discovery port where no device listens.
             Discovery_Port(Free_Port());
             CW_Alarm.Alarm alarm = AlarmHost.Create();
-            Press(alarm, "m_buttonRefreshDeviceList_Click");
+            Press(alarm, "refreshDeviceListButton_Click");
             Wait_Text(alarm, "searchingDevicesLabel", "No Vision Devices founded");
 
             Set_Text(alarm, "connectIpAddressTextBox", "127.0.0.1");
