@@ -302,14 +302,20 @@ namespace Alarm.Tests
                 Press(alarm, "triggerButton_Click");
                 Assert.True(AlarmHost.WaitUntil(() => Control<PictureBox>(alarm, "imagePictureBox").Image != null));
 
+                // Each write reads every port back into its box: that must land before the next
+                // box is typed into, or it overwrites it.
+                int readBacks = 0;
+                AlarmHost.Get<VisionDevice>(alarm, "visionDevice").OperationsSchedulerAsync.DidExecuteOperation += (s, a) => { if (a.Operation.Name == "GetMultipleDataPortValue") readBacks++; };
                 Set_Text(alarm, "realPortPathTextBox", "Job.Scale");
                 foreach (string kind in new[] { "real", "integer" })
                 {
                     string box = kind + "ValueTextBox", value = kind == "real" ? 2.5.ToString() : "7";
+                    int before = readBacks;
                     Set_Text(alarm, box, value);
                     Press(alarm, kind == "real" ? "writeRealButton_Click" : "writeIntegerButton_Click");
                     Set_Text(alarm, box, "");
                     Press(alarm, kind == "real" ? "readRealButton_Click" : "readIntegerButton_Click");
+                    Assert.True(AlarmHost.WaitUntil(() => AlarmHost.Ui_Run(() => readBacks) == before + 1));
                     Wait_Text(alarm, box, value);
                 }
                 Assert.Equal("ERROR:No error!", Text(alarm, "Lb_Alarm"));
